@@ -9,7 +9,7 @@ public partial class rpLedger : System.Web.UI.Page
     {
         if (Session["BOID"].ToString() == "")
         {
-            Session["dp"] = "rplEDGER.aspx";
+            Session["dp"] = "rpLedger.aspx";
             Server.Transfer("frmLogin.aspx");
         }
 

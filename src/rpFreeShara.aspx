@@ -1,0 +1,11 @@
+<%@ Page Language="C#" MasterPageFile="MasterPage.master" CodeFile="rpFreeShara.aspx.cs" Inherits="rpFreeShara" %>
+<asp:Content ContentPlaceHolderID="body" runat="server">
+<asp:Label ID="lblCompany" runat="server" />, <asp:Label ID="lblcadd1" runat="server" />, <asp:Label ID="lblcadd2" runat="server" /><br />
+Free Share Report <asp:Label ID="lblPrintDate" runat="server" /><br />
+Name <asp:Label ID="lblName" runat="server" /> Code <asp:Label ID="lblCode" runat="server" /> BOID <asp:Label ID="lblBOID" runat="server" /><br />
+Address <asp:Label ID="lbladd1" runat="server" />
+<asp:GridView ID="GridView1" runat="server" />
+<asp:Label ID="lblTotalBalance" runat="server" /><br />
+<asp:Label ID="lblBalancePre" runat="server" /><br />
+<asp:Label ID="lblBalancePost" runat="server" />
+</asp:Content>

@@ -1,0 +1,8 @@
+<%@ Page Language="C#" MasterPageFile="MasterPage.master" CodeFile="rpLedger.aspx.cs" Inherits="rpLedger" %>
+<asp:Content ContentPlaceHolderID="body" runat="server">
+<asp:Label ID="lblCompany" runat="server" />, <asp:Label ID="lblcadd1" runat="server" />, <asp:Label ID="lblcadd2" runat="server" /><br />
+Ledger <asp:Label ID="lblPrintDate" runat="server" /><br />
+Name <asp:Label ID="lblName" runat="server" /> Code <asp:Label ID="lblCode" runat="server" /> BOID <asp:Label ID="lblBOID" runat="server" /><br />
+Address <asp:Label ID="lbladd1" runat="server" />
+<asp:GridView ID="GridView1" runat="server" />
+</asp:Content>
