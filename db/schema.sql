@@ -2,3 +2,5 @@ CREATE TABLE Client (BOID nvarchar(16), Password nvarchar(50), Name nvarchar(100
 GO
 CREATE TABLE FreeShare (AccountCode nvarchar(20), Instrument nvarchar(50), TotalQty int, FreeQty int, MarketPrice money, BalancePre money, BalanceCurrent money)
 GO
+CREATE TABLE Ledger (AccountCode nvarchar(20), VoucherNo nvarchar(20), Traqdedate date, Particuler nvarchar(100), Narration nvarchar(200), Quantity int, Rate money, Debit money, Credit money, Commision money, Balance money)
+GO
