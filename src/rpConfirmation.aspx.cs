@@ -30,7 +30,7 @@ public partial class rpConfirmation : System.Web.UI.Page
         cmd.CommandType = CommandType.StoredProcedure;
         cmd.CommandText = "Confirmation";
         cmd.Parameters.AddWithValue("@acode", Session["acode"].ToString());
-        cmd.Parameters.AddWithValue("@date", Request.QueryString["date"]);
+        cmd.Parameters.AddWithValue("@date", Request.QueryString["date"] ?? "");
 
         DataSet ds = new DataSet();
         SqlDataAdapter adap = new SqlDataAdapter(cmd);
@@ -52,7 +52,7 @@ public partial class rpConfirmation : System.Web.UI.Page
         cmd.CommandType = CommandType.StoredProcedure;
         cmd.CommandText = "Confirmation";
         cmd.Parameters.AddWithValue("@acode", Session["acode"].ToString());
-        cmd.Parameters.AddWithValue("@date", Request.QueryString["date"]);
+        cmd.Parameters.AddWithValue("@date", Request.QueryString["date"] ?? "");
 
         SqlDataReader dr = cmd.ExecuteReader();
         while (dr.Read())

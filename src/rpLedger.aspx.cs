@@ -29,8 +29,8 @@ public partial class rpLedger : System.Web.UI.Page
         cmd.Connection = con;
         cmd.CommandText = "select VoucherNo, Traqdedate, (Particuler + ', ' + Narration) as 'particuler', Quantity, Rate, Debit, Credit, Commision, Balance from Ledger where AccountCode = @acode and Traqdedate between @tdate and @tdate2";
         cmd.Parameters.AddWithValue("@acode", Session["acode"].ToString());
-        cmd.Parameters.AddWithValue("@tdate", Request.QueryString["date1"]);
-        cmd.Parameters.AddWithValue("@tdate2", Request.QueryString["date2"]);
+        cmd.Parameters.AddWithValue("@tdate", Request.QueryString["date1"] ?? "");
+        cmd.Parameters.AddWithValue("@tdate2", Request.QueryString["date2"] ?? "");
 
         DataSet ds = new DataSet();
         SqlDataAdapter adap = new SqlDataAdapter(cmd);
