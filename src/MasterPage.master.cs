@@ -10,7 +10,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (this.Session["BOID"].ToString() == "")
+        if (Session["BOID"].ToString() == "")
         {
             hpLog.Text = "Log In";
             hpLog.NavigateUrl = "frmLogin.aspx";
@@ -20,7 +20,7 @@ public partial class MasterPage : System.Web.UI.MasterPage
         {
             hpLog.Text = "Log Out";
             hpLog.NavigateUrl = "frmLogout.aspx";
-            lblGreting.Text = "Welcome : " + this.Session["name"].ToString();
+            lblGreting.Text = "Welcome : " + Session["name"].ToString();
         }
     }
 }
