@@ -36,7 +36,7 @@ public partial class rpFreeShara : System.Web.UI.Page
         SqlDataReader dr = cmd.ExecuteReader();
         while (dr.Read())
         {
-            lblBalancePre.Text = "Ledger Balance as on " + System.DateTime.Today.Date.AddDays(-1).ToShortDateString() + " : " + dr["BalancePre"].ToString();
+            lblBalancePre.Text = "Ledger Balance as on " + System.DateTime.Today.AddDays(-1).ToShortDateString() + " : " + dr["BalancePre"].ToString();
             lblBalancePost.Text = "Ledger Balance as on " + System.DateTime.Today.ToShortDateString() + " : " + dr["BalanceCurrent"].ToString();
         }
         con.Close();
